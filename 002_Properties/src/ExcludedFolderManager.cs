@@ -31,7 +31,7 @@ internal sealed class ExcludedFolderManager : ManagerBase
 	/// Replaces the whole stored list with the given folders and saves it while still holding the
 	/// lock, so readers never see a half-rebuilt list.
 	/// </summary>
-	public void Initialize(List<VirtualFolder> folders)
+	public void Initialize(List<Folder> folders)
 	{
 		lock (Settings.Configuration.ExcludedFolders)
 		{

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 internal partial class FileChoiceDialog : Form
 {
     internal string FileName;
+    internal FileAction eu;
 
     public FileChoiceDialog(string filename)
     {

@@ -25,8 +25,8 @@ internal class OptionsPanel : System.Windows.Forms.UserControl, IDialogPanel {
         // A null stored value counts as enabled, matching the checked state the designer gives
         // each box.
         TopOptionCheckBox.Checked = o.a() ?? true;
-        MiddleOptionCheckBox.Checked = o.a() ?? true;
-        BottomOptionCheckBox.Checked = o.a() ?? true;
+        MiddleOptionCheckBox.Checked = o.b() ?? true;
+        BottomOptionCheckBox.Checked = o.c() ?? true;
         ParentForm.AcceptButton = OkButton;
         // OK is both accept and cancel button, so Enter and Escape both close the page through
         // OkClicked and count as leaving with okay.
@@ -90,11 +90,11 @@ internal class OptionsPanel : System.Windows.Forms.UserControl, IDialogPanel {
     }
 
     internal void MiddleOptionChanged(object sender, System.EventArgs e) {
-        o.a(MiddleOptionCheckBox.Checked);
+        o.b(MiddleOptionCheckBox.Checked);
     }
 
     internal void BottomOptionChanged(object sender, System.EventArgs e) {
-        o.a(BottomOptionCheckBox.Checked);
+        o.c(BottomOptionCheckBox.Checked);
     }
 
     internal void OpenFirstLink(object sender, System.EventArgs e) {

@@ -89,7 +89,7 @@ namespace Dordalor.WindowsClient.UI.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
         /// </summary>
-        internal static System.Drawing.Icon app {
+        internal static System.Drawing.Icon AppIcon {
             get {
                 object obj = ResourceManager.GetObject("app", resourceCulture);
                 return ((System.Drawing.Icon)(obj));

@@ -1,0 +1,9 @@
+/// <summary>
+/// A page shown inside a host dialog.
+/// </summary>
+internal interface IDialogPanel
+{
+    bool IsModified { get; }
+    bool ExitedWithOkayOrCancel { get; }
+    bool CanExit { get; }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Base of the client's managers.
+/// </summary>
+internal abstract class ManagerBase
+{
+}

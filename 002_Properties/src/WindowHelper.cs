@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+internal static class WindowHelper
+{
+    /// <summary>
+    /// Brings the form with this window handle to the front. Activate and a are one thing under
+    /// two names.
+    /// </summary>
+    public static void Activate(IntPtr handle)
+    {
+        Form form = (Form)Control.FromHandle(handle);
+        form.BringToFront();
+        form.Activate();
+    }
+
+    public static void a(IntPtr handle)
+    {
+        Activate(handle);
+    }
+}
