@@ -149,7 +149,18 @@ public class ContractsTests
     public void FileVersionRefusesAnotherType()
     {
         Assert.Throws<ArgumentException>(() => new FileVersion(1, 0, 0, 0).CompareTo("1.0"));
-        Assert.Throws<ArgumentException>(() => new FileVersion(1, 0, 0, 0).Equals(new System.Version(1, 0)));
+        Assert.False(new FileVersion(1, 0, 0, 0).Equals(new System.Version(1, 0)));
+        Assert.False(new FileVersion(1, 0, 0, 0).Equals(null));
+    }
+
+    [Fact]
+    public void FileVersionEqualityOperatorsTakeNull()
+    {
+        FileVersion none = null;
+        Assert.True(none == null);
+        Assert.False(none != null);
+        Assert.False(new FileVersion(1, 0, 0, 0) == none);
+        Assert.True(new FileVersion(1, 0, 0, 0) != null);
     }
 
     [Fact]
@@ -204,6 +215,9 @@ public class ContractsTests
         var fault = RoundTrip<ServiceUnavailableFaultException>(new ServiceUnavailableFaultException(ServiceUnavailableFaultReasonCode.GenericFailure, 7));
         Assert.Equal(7, fault.RetryDelaySeconds);
         Assert.True(fault.ShouldRetry);
+        var plain = RoundTrip<ServiceUnavailableFaultException>(new ServiceUnavailableFaultException(ServiceUnavailableFaultReasonCode.GenericFailure));
+        Assert.Equal(30, plain.RetryDelaySeconds);
+        Assert.False(plain.ShouldRetry);
         var version = RoundTrip<FileVersion>(new FileVersion(3, 4, 5, 6));
         Assert.Equal(6, version.FilePrivatePart);
 
@@ -213,6 +227,8 @@ public class ContractsTests
         Assert.Equal("Docs", twin.DirectoryPath);
         Assert.Equal(VirtualFolderType.Custom, twin.FolderType);
         Assert.Equal(SharingPermission.ReadOnly, twin.SharingParticipants[0].Permission);
+        Assert.Empty(new VirtualFolderRecord(twin).AddedParticipants);
+        Assert.Empty(new Common.VirtualFolderRecord(RoundTrip<Common.VirtualFolderRecord>(common)).RemovedParticipants);
         var file = RoundTrip<DownloadFile>(new Common.DownloadFile { VirtualFolderId = 3, Filename = "b.txt", Length = 9 });
         Assert.Equal(9, file.Length);
     }

@@ -16,8 +16,10 @@ namespace Dordalor.Common.Contracts.Faults
         private int _reasonCode;
         /// <summary>
         /// The default of 30 applies only to objects built by a constructor. Deserialization skips
-        /// field initializers, so a received fault without RetryDelaySeconds reads 0.
+        /// field initializers, so a received fault without RetryDelaySeconds reads 0. The data
+        /// member is this field, so reading a fault leaves the ShouldRetry it was sent with.
         /// </summary>
+        [DataMember(Name = "RetryDelaySeconds", IsRequired = false, Order = 3)]
         private int _retryDelaySeconds = 30;
 
         /// <summary>
@@ -88,16 +90,13 @@ namespace Dordalor.Common.Contracts.Faults
         /// <summary>
         /// Gets or sets the suggested retry delay in seconds if <see cref="ShouldRetry"/> is true.
         /// </summary>		
-        [DataMember(Name = "RetryDelaySeconds", IsRequired = false, Order = 3)]
         public int RetryDelaySeconds
         {
             get { return _retryDelaySeconds; }
             set
             {
                 _retryDelaySeconds = value;
-                // Any assignment forces ShouldRetry to true. During deserialization, ShouldRetry
-                // (order 2) is read before RetryDelaySeconds (order 3), so a received false
-                // becomes true whenever RetryDelaySeconds is present.
+                // Any assignment forces ShouldRetry to true.
                 _shouldRetry = true;
             }
         }

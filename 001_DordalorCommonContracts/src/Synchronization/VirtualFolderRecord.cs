@@ -87,12 +87,16 @@ namespace Dordalor.Common.Contracts.Synchronization
             OwnerFirstName = original.OwnerFirstName;
             OwnerLastName = original.OwnerLastName;
             OwnerEmail = original.OwnerEmail;
-            SharingParticipants = new SharingParticipant[original.SharingParticipants.Length];
-            for (int i = 0; i < original.SharingParticipants.Length; i++)
-                SharingParticipants[i] = new SharingParticipant(original.SharingParticipants[i]);
+            if (original.SharingParticipants != null)
+            {
+                SharingParticipants = new SharingParticipant[original.SharingParticipants.Length];
+                for (int i = 0; i < original.SharingParticipants.Length; i++)
+                    SharingParticipants[i] = new SharingParticipant(original.SharingParticipants[i]);
+            }
 
-            AddedParticipants = new List<NewSharingParticipant>(original.AddedParticipants);
-            RemovedParticipants = new List<string>(original.RemovedParticipants);
+            ResetInMemoryTree = original.ResetInMemoryTree;
+            AddedParticipants = new List<NewSharingParticipant>(original.AddedParticipants ?? new List<NewSharingParticipant>());
+            RemovedParticipants = new List<string>(original.RemovedParticipants ?? new List<string>());
 
             Permission = original.Permission;
         }

@@ -44,7 +44,7 @@ namespace Dordalor.Common.Contracts.Version
 
         public override bool Equals(object o)
         {
-            return (CompareTo(o) == 0);
+            return (o is FileVersion) && (CompareTo(o) == 0);
         }
 
         public override int GetHashCode()
@@ -85,13 +85,13 @@ namespace Dordalor.Common.Contracts.Version
                     return (this.FileMajorPart > other.FileMajorPart) ? 1 : -1;
                 }
             }
-            // CompareTo throws for any other type, and Equals passes this through.
+            // CompareTo throws for any other type; Equals answers false for it.
             throw new ArgumentException("o is not a FileVersion");
         }
 
         public static bool operator ==(FileVersion a, FileVersion b)
         {
-            return a.Equals(b);
+            return object.Equals(a, b);
         }
 
         public static bool operator <(FileVersion a, FileVersion b)
@@ -111,7 +111,7 @@ namespace Dordalor.Common.Contracts.Version
 
         public static bool operator !=(FileVersion a, FileVersion b)
         {
-            return (a.CompareTo(b)!=0);
+            return !object.Equals(a, b);
         }
 
         #endregion

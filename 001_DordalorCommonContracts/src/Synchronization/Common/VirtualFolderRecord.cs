@@ -35,25 +35,29 @@ namespace Dordalor.Common.Contracts.Synchronization.Common
             OwnerFirstName = original.OwnerFirstName;
             OwnerLastName = original.OwnerLastName;
             OwnerEmail = original.OwnerEmail;
-            // original.SharingParticipants must be non-null, or this throws. An empty array gives
-            // an empty copy.
-            SharingParticipants = new SharingParticipant[original.SharingParticipants.Length];
-
-            for (int i = 0; i < original.SharingParticipants.Length; i++)
+            // A null original.SharingParticipants stays null in the copy. An empty array gives an
+            // empty copy.
+            if (original.SharingParticipants != null)
             {
-                // Each participant is copied into a new object, so editing the copy's participants
-                // leaves the original's unchanged.
-                SharingParticipants[i] = new SharingParticipant(original.SharingParticipants[i]);
+                SharingParticipants = new SharingParticipant[original.SharingParticipants.Length];
+
+                for (int i = 0; i < original.SharingParticipants.Length; i++)
+                {
+                    // Each participant is copied into a new object, so editing the copy's
+                    // participants leaves the original's unchanged.
+                    SharingParticipants[i] = new SharingParticipant(original.SharingParticipants[i]);
+                }
             }
 
-            // AddedParticipants and RemovedParticipants are not data members, so they must be
-            // non-null here. A deserialized record has them null because field initializers do not
-            // run during deserialization. The new list holds the same NewSharingParticipant
-            // objects as the original.
-            AddedParticipants = new List<NewSharingParticipant>(original.AddedParticipants);
+            ResetInMemoryTree = original.ResetInMemoryTree;
+            // AddedParticipants and RemovedParticipants are not data members. A deserialized
+            // record has them null because field initializers do not run during deserialization;
+            // its copy gets empty lists. The new list holds the same NewSharingParticipant objects
+            // as the original.
+            AddedParticipants = new List<NewSharingParticipant>(original.AddedParticipants ?? new List<NewSharingParticipant>());
             // Strings cannot be changed, so a new list of the same strings fully separates the
             // copy.
-            RemovedParticipants = new List<string>(original.RemovedParticipants);
+            RemovedParticipants = new List<string>(original.RemovedParticipants ?? new List<string>());
             Permission = original.Permission;
         }
 
