@@ -89,7 +89,7 @@ internal sealed class ExcludedFolderManager : ManagerBase
 				if (folder.VirtualFolderId == virtualFolderId)
 				{
                     SyncPoint record = PointProvider.GetLocationMappedSyncPoints().Find(r => r.Id == folder.VirtualFolderId);
-                    if (record.Mapped)
+                    if (record != null && record.Mapped)
                     {
                         string currentBasePath;
                         try

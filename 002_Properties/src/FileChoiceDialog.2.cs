@@ -97,7 +97,7 @@ partial class FileChoiceDialog : Form
         ButtonPanel.TabIndex = 62;
 
         CancelButton.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
-        CancelButton.DialogResult = DialogResult.OK;
+        CancelButton.DialogResult = DialogResult.Cancel;
         CancelButton.Location = new System.Drawing.Point(426, 11);
         CancelButton.Name = StringDecoder.a("ᓌᓊᓗᓌᓎᓕᒫᓞᓝᓝᓘᓗ");
         CancelButton.Size = new System.Drawing.Size(77, 26);

@@ -88,7 +88,7 @@ internal static class AppStartup
         {
             // The trace file is a file named after the client directly under LocalAppData; the
             // same path plus ".old" keeps one previous generation.
-            string sLogFilePath = Path.Combine(Environment.GetEnvironmentVariable("LocalAppData", EnvironmentVariableTarget.User), "Dordalor");
+            string sLogFilePath = Path.Combine(Environment.GetEnvironmentVariable("LocalAppData"), "Dordalor");
             string sOldLogFilePath = sLogFilePath + ".old";
 
             // Rotate once the file passes 100 MB (104857600 bytes); Delete first because File.Move

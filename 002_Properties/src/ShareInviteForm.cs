@@ -54,8 +54,11 @@ internal class ShareInviteForm : Form
         emailTextBox.Select();
         emailTextBox.Focus();
 
-        if (myPermission == SharingPermission.Edit)
-            viewerRadio.Enabled = false;
+        if (myPermission == SharingPermission.Preview)
+        {
+            editorRadio.Enabled = false;
+            viewerRadio.Checked = true;
+        }
 
         // Center the popup window.
         var area = Screen.FromControl(this).WorkingArea;
@@ -220,7 +223,7 @@ internal class ShareInviteForm : Form
         // cancelButton
         //
         cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-        cancelButton.DialogResult = DialogResult.OK;
+        cancelButton.DialogResult = DialogResult.Cancel;
         cancelButton.Location = new Point(460, 11);
         cancelButton.Name = StringDecoder.Decode("ᓌᓊᓗᓌᓎᓕᒫᓞᓝᓝᓘᓗ");
         cancelButton.Size = new Size(77, 26);

@@ -34,6 +34,7 @@ public class ExcludedFolderManagerTests
         Assert.Equal("Old", Settings.Configuration.ExcludedFolders[0].RelativePath);
         Assert.Contains("<RelativePath>Old</RelativePath>", File.ReadAllText(Settings.FilePath));
         Assert.DoesNotContain("Private", File.ReadAllText(Settings.FilePath));
+        Assert.False(manager.IsExcluded(3, "/home/ann/Docs/Old"));
     }
 
     [Fact]

@@ -53,10 +53,14 @@ public class FileChoiceDialogTests
     public void CancelGivesCancel()
     {
         using (var dialog = new FileChoiceDialog("/home/ann/report.txt"))
+        using (var timer = new Timer { Interval = 100 })
         {
-            dialog.Show();
-            dialog.CancelButton.PerformClick();
-            Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
+            var closedWith = DialogResult.None;
+            timer.Tick += (sender, e) => { timer.Stop(); dialog.CancelButton.PerformClick(); };
+            dialog.Shown += (sender, e) => timer.Start();
+            dialog.FormClosing += (sender, e) => closedWith = dialog.DialogResult;
+            Assert.Equal(DialogResult.Cancel, dialog.ShowDialog());
+            Assert.Equal(DialogResult.Cancel, closedWith);
         }
     }
 }

@@ -30,7 +30,7 @@ public class ShareInviteFormTests
         var outcome = new Outcome();
         outcome.Captions = MessageBoxes.Close(() =>
         {
-            using (var form = new ShareInviteForm("Docs", SharingPermission.Preview, openedByExplorer))
+            using (var form = new ShareInviteForm("Docs", SharingPermission.Edit, openedByExplorer))
             {
                 form.Show();
                 form.emailTextBox.Text = text;
@@ -105,10 +105,29 @@ public class ShareInviteFormTests
         Settings.Configuration.EmailAddresses.Add("a" + Pattern);
         using (var editor = new ShareInviteForm("Docs", SharingPermission.Edit, true))
         {
-            Assert.False(editor.viewerRadio.Enabled);
+            Assert.True(editor.viewerRadio.Enabled && editor.editorRadio.Enabled);
+            Assert.Equal(SharingPermission.Edit, editor.SelectedPermission);
             Assert.Contains("a" + Pattern, editor.emailTextBox.AutoCompleteCustomSource.Cast<string>());
         }
         using (var viewer = new ShareInviteForm("Docs", SharingPermission.Preview, false))
-            Assert.True(viewer.viewerRadio.Enabled);
+        {
+            Assert.False(viewer.editorRadio.Enabled);
+            Assert.Equal(SharingPermission.Preview, viewer.SelectedPermission);
+        }
+    }
+
+    [Fact]
+    public void CancelClosesWithCancel()
+    {
+        using (var form = new ShareInviteForm("Docs", SharingPermission.Edit, false))
+        using (var timer = new Timer { Interval = 100 })
+        {
+            var closedWith = DialogResult.None;
+            timer.Tick += (sender, e) => { timer.Stop(); form.cancelButton.PerformClick(); };
+            form.Shown += (sender, e) => timer.Start();
+            form.FormClosing += (sender, e) => closedWith = form.DialogResult;
+            Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+            Assert.Equal(DialogResult.Cancel, closedWith);
+        }
     }
 }

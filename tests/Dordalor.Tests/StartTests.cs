@@ -37,6 +37,23 @@ public class StartTests
     }
 
     [Fact]
+    public void TraceGoesToTheClientFileUnderTheSessionsLocalAppData()
+    {
+        string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        var before = Trace.Listeners.Cast<TraceListener>().ToList();
+        Environment.SetEnvironmentVariable("LocalAppData", folder);
+        AppStartup.ConfigureTraceLog();
+        Environment.SetEnvironmentVariable("LocalAppData", null);
+        Trace.WriteLine("traced");
+        foreach (TraceListener added in Trace.Listeners.Cast<TraceListener>().Except(before).ToList())
+        {
+            Trace.Listeners.Remove(added);
+            added.Close();
+        }
+        Assert.Contains("traced", File.ReadAllText(Path.Combine(folder, "Dordalor")));
+    }
+
+    [Fact]
     public void InitJoinsTheExcludedFolderManagerToTheContext()
     {
         var context = new MainApplicationContext();
