@@ -52,15 +52,18 @@ public class FileChoiceDialogTests
     [Fact]
     public void CancelGivesCancel()
     {
-        using (var dialog = new FileChoiceDialog("/home/ann/report.txt"))
-        using (var timer = new Timer { Interval = 100 })
+        MessageBoxes.Close(() =>
         {
-            var closedWith = DialogResult.None;
-            timer.Tick += (sender, e) => { timer.Stop(); dialog.CancelButton.PerformClick(); };
-            dialog.Shown += (sender, e) => timer.Start();
-            dialog.FormClosing += (sender, e) => closedWith = dialog.DialogResult;
-            Assert.Equal(DialogResult.Cancel, dialog.ShowDialog());
-            Assert.Equal(DialogResult.Cancel, closedWith);
-        }
+            using (var dialog = new FileChoiceDialog("/home/ann/report.txt"))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                var closedWith = DialogResult.None;
+                timer.Tick += (sender, e) => { timer.Stop(); dialog.CancelButton.PerformClick(); };
+                dialog.Shown += (sender, e) => timer.Start();
+                dialog.FormClosing += (sender, e) => closedWith = dialog.DialogResult;
+                Assert.Equal(DialogResult.Cancel, dialog.ShowDialog());
+                Assert.Equal(DialogResult.Cancel, closedWith);
+            }
+        });
     }
 }

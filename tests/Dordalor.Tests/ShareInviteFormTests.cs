@@ -119,15 +119,18 @@ public class ShareInviteFormTests
     [Fact]
     public void CancelClosesWithCancel()
     {
-        using (var form = new ShareInviteForm("Docs", SharingPermission.Edit, false))
-        using (var timer = new Timer { Interval = 100 })
+        MessageBoxes.Close(() =>
         {
-            var closedWith = DialogResult.None;
-            timer.Tick += (sender, e) => { timer.Stop(); form.cancelButton.PerformClick(); };
-            form.Shown += (sender, e) => timer.Start();
-            form.FormClosing += (sender, e) => closedWith = form.DialogResult;
-            Assert.Equal(DialogResult.Cancel, form.ShowDialog());
-            Assert.Equal(DialogResult.Cancel, closedWith);
-        }
+            using (var form = new ShareInviteForm("Docs", SharingPermission.Edit, false))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                var closedWith = DialogResult.None;
+                timer.Tick += (sender, e) => { timer.Stop(); form.cancelButton.PerformClick(); };
+                form.Shown += (sender, e) => timer.Start();
+                form.FormClosing += (sender, e) => closedWith = form.DialogResult;
+                Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+                Assert.Equal(DialogResult.Cancel, closedWith);
+            }
+        });
     }
 }
