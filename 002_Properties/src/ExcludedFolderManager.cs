@@ -53,14 +53,14 @@ internal sealed class ExcludedFolderManager : ManagerBase
 
 	// relative path to folder
 	public bool IsExcluded(SyncPoint record, string relativePath) {
-		string fullPathReplacement = record.Path;
+		string syncPointPath = record.Path;
 		// A bare drive name such as "C:" gets a trailing separator so Path.Combine yields "C:\sub"
 		// rather than the drive-relative "C:sub".
-		if (fullPathReplacement.IndexOf(Path.DirectorySeparatorChar) == -1)
-			fullPathReplacement += Path.DirectorySeparatorChar;
+		if (syncPointPath.IndexOf(Path.DirectorySeparatorChar) == -1)
+			syncPointPath += Path.DirectorySeparatorChar;
         try
 		{
-		    return this.IsExcluded(record.Id, Path.Combine(fullPathReplacement, relativePath));
+		    return this.IsExcluded(record.Id, Path.Combine(syncPointPath, relativePath));
 		}
         catch (ArgumentException)
         {
@@ -94,13 +94,13 @@ internal sealed class ExcludedFolderManager : ManagerBase
                         string currentBasePath;
                         try
                         {
-                            string fullPathReplacement = record.Path;
-                            if (fullPathReplacement.IndexOf(Path.DirectorySeparatorChar) == -1)
-                                fullPathReplacement += Path.DirectorySeparatorChar;
+                            string syncPointPath = record.Path;
+                            if (syncPointPath.IndexOf(Path.DirectorySeparatorChar) == -1)
+                                syncPointPath += Path.DirectorySeparatorChar;
                             // The stored relative path is trimmed of leading separators because
                             // Path.Combine would otherwise drop the sync point base and return the
                             // rooted second part.
-                            currentBasePath = Path.Combine(fullPathReplacement, folder.RelativePath.TrimStart(Path.DirectorySeparatorChar));
+                            currentBasePath = Path.Combine(syncPointPath, folder.RelativePath.TrimStart(Path.DirectorySeparatorChar));
                         }
                         catch (PathTooLongException)
                         {

@@ -105,7 +105,7 @@ partial class FileChoiceDialog : Form
         CancelButton.Text = StringDecoder.a("ᒬᓊᓗᓌᓎᓕ");
         CancelButton.UseVisualStyleBackColor = true;
         CancelButton.Click += new EventHandler(OnCancelClick);
-        IconBox.Image = Dordalor.WindowsClient.UI.Properties.Resources.BitmapResource1;
+        IconBox.Image = Dordalor.WindowsClient.UI.Properties.Resources.AccessAskOwnerLarge;
         IconBox.Location = new System.Drawing.Point(12, 12);
         IconBox.Name = StringDecoder.a("ᓙᓒᓌᓝᓞᓛᓎᒫᓘᓡᒚ");
         IconBox.Size = new System.Drawing.Size(48, 48);

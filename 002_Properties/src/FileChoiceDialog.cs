@@ -5,7 +5,7 @@ using System.Windows.Forms;
 internal partial class FileChoiceDialog : Form
 {
     internal string FileName;
-    internal FileAction eu;
+    internal FileAction ChosenAction;
 
     public FileChoiceDialog(string filename)
     {
@@ -40,24 +40,24 @@ internal partial class FileChoiceDialog : Form
 
     public FileAction SelectedOption
     {
-        get { return eu; }
+        get { return ChosenAction; }
     }
 
     internal void OnFormLoad(object sender, EventArgs e)
     {
         // Handle is read here in Load, after the window has been created.
-        WindowHelper.a(Handle);
+        WindowHelper.Activate(Handle);
     }
 
     internal void OnOkClick(object sender, EventArgs e)
     {
-        // If no radio is checked, eu keeps whatever value it already held.
+        // If no radio is checked, ChosenAction keeps whatever value it already held.
         if (FirstOptionRadio.Checked)
-            eu = FileAction.Online;
+            ChosenAction = FileAction.Online;
         else if (SecondOptionRadio.Checked)
-            eu = FileAction.OfflineAlways;
+            ChosenAction = FileAction.OfflineAlways;
         else if (ThirdOptionRadio.Checked)
-            eu = FileAction.OfflineThisVersion;
+            ChosenAction = FileAction.OfflineThisVersion;
 
         // Setting DialogResult closes a modally shown form and hands this value back to the
         // caller.

@@ -24,9 +24,9 @@ internal class OptionsPanel : System.Windows.Forms.UserControl, IDialogPanel {
         HeadingLabel.Font = new System.Drawing.Font(HeadingLabel.Font.FontFamily, 14.25F);
         // A null stored value counts as enabled, matching the checked state the designer gives
         // each box.
-        TopOptionCheckBox.Checked = o.a() ?? true;
-        MiddleOptionCheckBox.Checked = o.b() ?? true;
-        BottomOptionCheckBox.Checked = o.c() ?? true;
+        TopOptionCheckBox.Checked = StoredOptions.Top() ?? true;
+        MiddleOptionCheckBox.Checked = StoredOptions.Middle() ?? true;
+        BottomOptionCheckBox.Checked = StoredOptions.Bottom() ?? true;
         ParentForm.AcceptButton = OkButton;
         // OK is both accept and cancel button, so Enter and Escape both close the page through
         // OkClicked and count as leaving with okay.
@@ -86,27 +86,27 @@ internal class OptionsPanel : System.Windows.Forms.UserControl, IDialogPanel {
     internal void TopOptionChanged(object sender, System.EventArgs e) {
         // Runs on every toggle, including the one caused by the constructor's initial assignment
         // when the stored value differs from the designer default.
-        o.a(TopOptionCheckBox.Checked);
+        StoredOptions.Top(TopOptionCheckBox.Checked);
     }
 
     internal void MiddleOptionChanged(object sender, System.EventArgs e) {
-        o.b(MiddleOptionCheckBox.Checked);
+        StoredOptions.Middle(MiddleOptionCheckBox.Checked);
     }
 
     internal void BottomOptionChanged(object sender, System.EventArgs e) {
-        o.c(BottomOptionCheckBox.Checked);
+        StoredOptions.Bottom(BottomOptionCheckBox.Checked);
     }
 
     internal void OpenFirstLink(object sender, System.EventArgs e) {
-        aT.a(StringDecoder.a("ᓑᓝᓝᓙᒣᒘᒘᓠᓠᓠᒗᓜᓌᓛᓒᓋᓍᒗᓌᓘᓖ"));
+        LinkOpener.Open(StringDecoder.a("ᓑᓝᓝᓙᒣᒘᒘᓠᓠᓠᒗᓜᓌᓛᓒᓋᓍᒗᓌᓘᓖ"));
     }
 
     internal void OpenSecondLink(object sender, System.EventArgs e) {
-        aT.a(StringDecoder.a("ᓑᓝᓝᓙᒣᒘᒘᓠᓠᓠᒗᓣᓘᓑᓘᒗᓌᓘᓖ"));
+        LinkOpener.Open(StringDecoder.a("ᓑᓝᓝᓙᒣᒘᒘᓠᓠᓠᒗᓣᓘᓑᓘᒗᓌᓘᓖ"));
     }
 
     internal void OpenThirdLink(object sender, System.EventArgs e) {
-        aT.a(StringDecoder.a("ᓑᓝᓝᓙᒣᒘᒘᓠᓠᓠᒗᓙᓒᓌᓗᓒᓔᒗᓌᓘᓖ"));
+        LinkOpener.Open(StringDecoder.a("ᓑᓝᓝᓙᒣᒘᒘᓠᓠᓠᒗᓙᓒᓌᓗᓒᓔᒗᓌᓘᓖ"));
     }
 
     protected override void Dispose(bool disposing) {

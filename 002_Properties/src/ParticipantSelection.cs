@@ -11,20 +11,20 @@ internal class ParticipantSelection {
 	public Dordalor.Common.Contracts.Rest.Participant[] GetParticipants() {
 	    return this.Participants;
 	}
-	internal void SetParticipants(Dordalor.Common.Contracts.Rest.Participant[] by) {
-	    this.Participants = by;
+	internal void SetParticipants(Dordalor.Common.Contracts.Rest.Participant[] participants) {
+	    this.Participants = participants;
 	}
 	public List<Dordalor.Common.Contracts.Rest.Participant> GetAddedParticipants() {
 	    return this.AddedParticipants;
 	}
-	internal void SetAddedParticipants(List<Dordalor.Common.Contracts.Rest.Participant> by) {
-	    this.AddedParticipants = by;
+	internal void SetAddedParticipants(List<Dordalor.Common.Contracts.Rest.Participant> participants) {
+	    this.AddedParticipants = participants;
 	}
 	public List<Dordalor.Common.Contracts.Rest.Participant> GetRemovedParticipants() {
 	    return this.RemovedParticipants;
 	}
-	internal void SetRemovedParticipants(List<Dordalor.Common.Contracts.Rest.Participant> by) {
-	    this.RemovedParticipants = by;
+	internal void SetRemovedParticipants(List<Dordalor.Common.Contracts.Rest.Participant> participants) {
+	    this.RemovedParticipants = participants;
 	}
 	/// <summary>
 	/// The original array is held as given, without copying; both change lists start empty, never

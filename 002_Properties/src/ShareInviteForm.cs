@@ -246,7 +246,7 @@ internal class ShareInviteForm : Form
         //
         // shareIcon
         //
-        shareIcon.Image = Dordalor.WindowsClient.UI.Properties.Resources.BitmapResource1;
+        shareIcon.Image = Dordalor.WindowsClient.UI.Properties.Resources.AccessAskOwnerLarge;
         shareIcon.Location = new Point(12, 12);
         shareIcon.Name = StringDecoder.Decode("ᓙᓒᓌᓝᓞᓛᓎᒫᓘᓡᒚ");
         shareIcon.Size = new Size(48, 48);

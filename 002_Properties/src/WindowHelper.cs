@@ -4,18 +4,12 @@ using System.Windows.Forms;
 internal static class WindowHelper
 {
     /// <summary>
-    /// Brings the form with this window handle to the front. Activate and a are one thing under
-    /// two names.
+    /// Brings the form with this window handle to the front.
     /// </summary>
     public static void Activate(IntPtr handle)
     {
         Form form = (Form)Control.FromHandle(handle);
         form.BringToFront();
         form.Activate();
-    }
-
-    public static void a(IntPtr handle)
-    {
-        Activate(handle);
     }
 }

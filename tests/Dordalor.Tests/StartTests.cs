@@ -81,7 +81,7 @@ public class StartTests
     [Fact]
     public void ResourcesLoad()
     {
-        Assert.NotNull(Dordalor.WindowsClient.UI.Properties.Resources.BitmapResource1);
+        Assert.NotNull(Dordalor.WindowsClient.UI.Properties.Resources.AccessAskOwnerLarge);
         Assert.NotNull(Dordalor.WindowsClient.UI.Properties.Resources.AppIcon);
         using (var panel = new OptionsPanel(new System.Windows.Forms.Form()))
             Assert.NotNull(panel.ThirdImageButton.Image);

@@ -49,7 +49,7 @@ namespace Dordalor.WindowsClient.UI.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap BitmapResource1 {
+        internal static System.Drawing.Bitmap AccessAskOwnerLarge {
             get {
                 object obj = ResourceManager.GetObject("AccessAskOwnerLarge", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));

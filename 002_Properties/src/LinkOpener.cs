@@ -1,11 +1,11 @@
 using System.Diagnostics;
 
-internal static class aT
+internal static class LinkOpener
 {
     /// <summary>
     /// Opens the address with the desktop's default handler.
     /// </summary>
-    public static void a(string address)
+    public static void Open(string address)
     {
         Process.Start(address);
     }
