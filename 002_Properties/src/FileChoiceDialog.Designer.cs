@@ -54,7 +54,7 @@ partial class FileChoiceDialog : Form
         ButtonPanel.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)IconBox).BeginInit();
         SuspendLayout();
-        TitleLabel.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+        TitleLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         TitleLabel.AutoEllipsis = true;
         TitleLabel.ForeColor = System.Drawing.Color.Navy;
         TitleLabel.Location = new System.Drawing.Point(67, 9);
@@ -63,7 +63,7 @@ partial class FileChoiceDialog : Form
         TitleLabel.TabIndex = 55;
         TitleLabel.Text = StringDecoder.a("ᓀᓑᓊᓝᒉᓠᓘᓞᓕᓍᒉᓢᓘᓞᒉᓕᓒᓔᓎᒉᓝᓘᒉᓎᓡᓌᓕᓞᓍᓎᒨ");
         TitleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-        MessageLabel.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+        MessageLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         MessageLabel.AutoEllipsis = true;
         MessageLabel.Location = new System.Drawing.Point(69, 155);
         MessageLabel.Margin = new Padding(3, 8, 3, 8);
@@ -74,7 +74,7 @@ partial class FileChoiceDialog : Form
 
         // The bottom and right anchors keep the buttons in the panel's lower-right corner when the
         // panel resizes.
-        OkButton.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+        OkButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
         OkButton.DialogResult = DialogResult.OK;
         OkButton.Location = new System.Drawing.Point(343, 11);
         OkButton.Name = StringDecoder.a("ᓊᓌᓌᓎᓙᓝᒫᓞᓝᓝᓘᓗ");
@@ -96,7 +96,7 @@ partial class FileChoiceDialog : Form
         ButtonPanel.Size = new System.Drawing.Size(515, 48);
         ButtonPanel.TabIndex = 62;
 
-        CancelButton.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+        CancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
         CancelButton.DialogResult = DialogResult.Cancel;
         CancelButton.Location = new System.Drawing.Point(426, 11);
         CancelButton.Name = StringDecoder.a("ᓌᓊᓗᓌᓎᓕᒫᓞᓝᓝᓘᓗ");
@@ -144,7 +144,7 @@ partial class FileChoiceDialog : Form
         ThirdOptionRadio.Text = StringDecoder.a("ᒪᓕᓕᒉᓏᓒᓕᓎᓜᒉᓘᓗᒉᓝᓑᓒᓜᒉᓌᓘᓖᓙᓞᓝᓎᓛᒉᓝᓑᓊᓝᒉᓊᓛᓎᒉᓘᓏᒉᓝᓑᓎᒉᓜᓊᓖᓎᒉᓝᓢᓙᓎᒗ");
         ThirdOptionRadio.UseVisualStyleBackColor = true;
         ThirdOptionRadio.CheckedChanged += new EventHandler(OnThirdOptionChanged);
-        FileNameLabel.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+        FileNameLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         FileNameLabel.AutoEllipsis = true;
         FileNameLabel.Location = new System.Drawing.Point(69, 39);
         FileNameLabel.Margin = new Padding(3, 8, 3, 8);

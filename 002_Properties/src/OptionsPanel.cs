@@ -157,8 +157,8 @@ internal class OptionsPanel : System.Windows.Forms.UserControl, IDialogPanel {
         this.OkButton.Text = StringDecoder.a("ᒸᒴ");
         this.OkButton.UseVisualStyleBackColor = true;
         this.OkButton.Click += OkClicked;
-        this.MiddleOptionCheckBox.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                    | System.Windows.Forms.AnchorStyles.Left)
+        this.MiddleOptionCheckBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom
+                    | System.Windows.Forms.AnchorStyles.Left
                     | System.Windows.Forms.AnchorStyles.Right;
         this.MiddleOptionCheckBox.AutoSize = true;
         this.MiddleOptionCheckBox.Checked = true;
@@ -170,8 +170,8 @@ internal class OptionsPanel : System.Windows.Forms.UserControl, IDialogPanel {
         this.MiddleOptionCheckBox.Text = StringDecoder.a("ᒪᓕᓕᓘᓠᒉᓖᓎᒉᓝᓘᒉᓎᓍᓒᓝᒉᓖᓢᒉᓍᓘᓌᓞᓖᓎᓗᓝᓜᒉᓞᓜᓒᓗᓐᒉᓃᓘᓑᓘᒗ");
         this.MiddleOptionCheckBox.UseVisualStyleBackColor = true;
         this.MiddleOptionCheckBox.CheckedChanged += MiddleOptionChanged;
-        this.TopOptionCheckBox.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                    | System.Windows.Forms.AnchorStyles.Left)
+        this.TopOptionCheckBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom
+                    | System.Windows.Forms.AnchorStyles.Left
                     | System.Windows.Forms.AnchorStyles.Right;
         this.TopOptionCheckBox.AutoSize = true;
         this.TopOptionCheckBox.Checked = true;
@@ -239,8 +239,8 @@ internal class OptionsPanel : System.Windows.Forms.UserControl, IDialogPanel {
         this.ThirdImageButton.TabIndex = 56;
         this.ThirdImageButton.TabStop = false;
         this.ThirdImageButton.Click += OpenThirdLink;
-        this.BottomOptionCheckBox.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                    | System.Windows.Forms.AnchorStyles.Left)
+        this.BottomOptionCheckBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom
+                    | System.Windows.Forms.AnchorStyles.Left
                     | System.Windows.Forms.AnchorStyles.Right;
         this.BottomOptionCheckBox.AutoSize = true;
         this.BottomOptionCheckBox.Checked = true;
